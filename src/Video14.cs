@@ -1,0 +1,216 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Click handler and stats panel for the video that keeps its per-video stats in slot 13 of the
+/// Game arrays. Its money payouts carry a 400% bonus.
+/// </summary>
+public class Video14:MonoBehaviour {
+
+	public int count;
+	public int randNum = 30;
+	public int rand;
+	public int rand1;
+	public int randLikeOrDis;
+	public int rand2;
+	public int rand3;
+	public int rand4;
+	public int rand5;
+	public int rand6;
+	public static string FormView = string.Empty;
+	public static string FormSub = string.Empty;
+	public static string FormLike = string.Empty;
+	public static string FormDislike = string.Empty;
+	public static string FormMoney = string.Empty;
+	public Text ViewsText;
+	public Text LikeText;
+	public Text DislikeText;
+	public Text SubscribersText;
+	public Text MoneyText;
+	public Text GrantsText;
+	public Text PlusViewText;
+	public Text ChanceForMoneyText;
+	public GameObject canvas;
+	public GameObject[] prefabs = new GameObject[3];
+
+
+	/// <summary>
+	/// Rebuilds every label each frame, so the panel follows changes made elsewhere without any
+	/// notification.
+	/// </summary>
+	void Update(){
+		FormMoney = Game.money.ToString("n0");
+		MoneyText.text = FormMoney + " РУБ";
+		GrantsText.text = Game.grants +string.Empty;
+		FormView = Game.views [13].ToString ("n0");
+		ViewsText.text = FormView + " views";
+		PlusViewText.text = "+" + Game.clickatonce * Avatars.bonusFromAvatar + " VIEWS";
+		FormLike = Game.like [13].ToString ("n0");
+		FormDislike = Game.dislike [13].ToString ("n0");
+		LikeText.text = string.Empty + FormLike;
+		DislikeText.text = string.Empty + FormDislike;
+		FormSub = Game.subscribers.ToString ("n0");
+		SubscribersText.text = FormSub + " subscribers";
+		ChanceForMoneyText.text = Game.chanceForMoney + "% крит.";
+	}
+
+	public void ClickViews(){
+		if (Game.SoundsString == "on") {
+			GameObject.Find ("ClickBttn").GetComponent<AudioSource> ().Play ();
+		}
+		GamesBanners.clicksForGrant++;
+		// A grant is paid every 1000 clicks, counted across all videos because the counter is
+		// static.
+		if (GamesBanners.clicksForGrant >= 1000) {
+			Game.grants++;
+			GamesBanners.clicksForGrant = 0;
+		}
+		Game.allclicks++;
+		count ++;
+		// Unity's int Random.Range excludes its upper bound, so the threshold falls between 50 and
+		// 89.
+		rand1 = Random.Range (50, 90);
+		// Gained views pile up here until they pass the random threshold.
+		randLikeOrDis = randLikeOrDis + (Game.clickatonce * Avatars.bonusFromAvatar);
+		if (randLikeOrDis >= rand1) {
+			// The value falls between 1 and 4, so the dislike branch runs on one click in four.
+			int rr = Random.Range (1, 5);
+			if (rr == 1) {
+				if (randLikeOrDis >= rand1) {
+					rand5 = randLikeOrDis - rand1;
+					if (rand5 < rand1) {
+						Game.dislike [13]++;
+					} else {
+						// This is the number of whole thresholds above the first one. For example,
+						// a surplus of 140 with a threshold of 60 gives 2.
+						rand5 = rand5 / rand1;
+						rand5 -= 1;
+						Game.dislike [13]++;
+						while (rand5 > 5) {
+							Game.like [13] += 5;
+							rand5 -= 5;
+							rand6++;
+						}
+						Game.like [13] = Game.like [13] + rand5;
+						Game.dislike [13] = Game.dislike [13] + rand6;
+						randLikeOrDis = 0;
+						rand3 = 0;
+						rand4 = 0;
+						rand5 = 0;
+						rand6 = 0;
+					}
+				} else {
+					Game.dislike [13] += 1;
+					randLikeOrDis = 0;
+					rand3 = 0;
+					rand4 = 0;
+					rand5 = 0;
+					rand6 = 0;
+				}
+			} else {
+				if (randLikeOrDis >= rand1) {
+					rand5 = randLikeOrDis - rand1;
+					if (rand5 < rand1) {
+						Game.like [13]++;
+					} else {
+						// An accumulator of 200 with a threshold of 60 gives 140 / 60 = 2, which
+						// adds 2 likes.
+						rand5 = rand5 / rand1;
+						if (rand5 < 5) {
+							Game.like [13] += rand5;
+							randLikeOrDis = 0;
+							rand3 = 0;
+							rand4 = 0;
+							rand5 = 0;
+							rand6 = 0;
+						} else if (rand5 == 5) {
+							rand5 -= 1;
+							Game.like [13] += rand5;
+							Game.dislike [13] += 1;
+							randLikeOrDis = 0;
+							rand3 = 0;
+							rand4 = 0;
+							rand5 = 0;
+							rand6 = 0;
+						} else {
+							while (rand5 > 5) {
+								Game.like [13] += 5;
+								rand5 -= 5;
+								rand6++;
+							}
+							Game.dislike [13] += rand6;
+							randLikeOrDis = 0;
+							rand3 = 0;
+							rand4 = 0;
+							rand5 = 0;
+							rand6 = 0;
+						}
+					}
+				} else {
+					Game.like [13] += 1;
+					randLikeOrDis = 0;
+					rand3 = 0;
+					rand4 = 0;
+					rand5 = 0;
+					rand6 = 0;
+				}
+			}
+				// Once the threshold is passed, the accumulator is always cleared, whichever
+				// branch ran.
+				randLikeOrDis = 0;
+				rand3 = 0;
+				rand4 = 0;
+				rand5 = 0;
+				rand6 = 0;
+		}
+		Game.totalViews [13] = Game.totalViews [13]+ (Game.clickatonce * Avatars.bonusFromAvatar);
+		Game.countViews [13] = Game.countViews [13] +(Game.clickatonce * Avatars.bonusFromAvatar);
+		Game.totalSub [13] = Game.totalSub [13] + (Game.clickatonce * Avatars.bonusFromAvatar);
+		GameObject temp2 = Instantiate (prefabs [0], prefabs [0].transform.position, Quaternion.identity) as GameObject;
+		temp2.transform.SetParent (canvas.transform);
+		// The floating "+views" popup removes itself after one second.
+		Destroy (temp2, 1f);
+		if (Quest.QuestOn == 1) {
+			if (Quest.typeQuest == "views_money" || Quest.typeQuest == "views_subs" ||Quest.typeQuest == "views_grant" ) {
+				Quest.indicatorQuest = Quest.indicatorQuest + (Game.clickatonce * Avatars.bonusFromAvatar);
+			}
+		}
+		Game.views [13] = Game.views [13] + (Game.clickatonce * Avatars.bonusFromAvatar);
+		Game.AllViews = Game.AllViews + (Game.clickatonce * Avatars.bonusFromAvatar);
+		Game.thousandSViews [13] = Game.thousandSViews [13] + (Game.clickatonce * Avatars.bonusFromAvatar);
+		count = 0; 
+		// The roll falls between 1 and 99, so a chanceForMoney of 99 or more always pays.
+		rand = Random.Range (1, 100);
+		if (rand <= Game.chanceForMoney) {
+			// The payout has a 400% bonus. With a sumMoneyChance of 10 this gives 10 + 40 = 50.
+			Game.AllMoney = Game.AllMoney + Game.sumMoneyChance + ((Game.sumMoneyChance * 400) / 100);
+			Game.money = Game.money + Game.sumMoneyChance + ((Game.sumMoneyChance * 400) / 100);
+		}
+		if (Game.countViews [13] >= randNum) {
+			// Pays one coin per randNum views plus four times that. With 60 views and a randNum of
+			// 30 this gives 2 + 240 / 30 = 10.
+			Game.AllMoney += Game.countViews [13] / randNum + (((Game.countViews [13] * 400) / 100) / randNum);
+			Game.money += Game.countViews [13] / randNum + (((Game.countViews [13] * 400) / 100) / randNum);
+			Game.countViews [13] = 0;
+		}
+		if (Game.totalSub [13] >= Game.randSumForSub [13]) {
+			int tisf = 2;
+			if (Quest.typeQuest == "subs_money" ||Quest.typeQuest == "subs_grant" ) {
+				Quest.indicatorQuest++;
+			}
+			// The loop always makes a million passes. Pass tr checks whether totalSub lies within
+			// [tr, tr+1] times the target. A target of 60 with a totalSub of 130 adds 2
+			// subscribers.
+			for (int tr = 1; tr <= 1000000; tr++) {
+				if (Game.totalSub [13] >= (Game.randSumForSub [13] * tr) && Game.totalSub [13] <= (Game.randSumForSub [13] * tisf)) {
+					Game.subscribers += tr;
+					Freelancers.subsForBonus+=tr;
+				}
+				tisf++;
+			}
+			// The next target falls between 50 and 99.
+			Game.randSumForSub [13] = Random.Range (50, 100);
+			Game.totalSub [13] = 0;
+		}
+	}
+}
