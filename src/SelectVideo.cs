@@ -168,6 +168,7 @@ public class SelectVideo : MonoBehaviour {
 			UnlockVideoBttn9.SetActive(false);
 		} else if (clickOnVideo9toUnlock >= 1) {
 			if (Advertisement.IsReady()) {
+				idads = 1;
 				ShowOptions options = new ShowOptions ();
 		        options.resultCallback = HandleShowResult;
 				Advertisement.Show ("rewardedVideo", options); 
@@ -187,6 +188,7 @@ public class SelectVideo : MonoBehaviour {
 			UnlockVideoBttn10.SetActive(false);
 		} else if (clickOnVideo10toUnlock >= 1) {
 			if (Advertisement.IsReady()) {
+				idads = 2;
 				ShowOptions options = new ShowOptions ();
 		        options.resultCallback = HandleShowResult;
 				Advertisement.Show ("rewardedVideo", options); 
