@@ -17,11 +17,10 @@ namespace UnityEngine
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<(MonoBehaviour owner, IEnumerator routine, double wakeAt)> coroutines = new List<(MonoBehaviour, IEnumerator, double)>();
-        static readonly List<(Object target, double at)> destroys = new List<(Object, double)>();
+        static readonly List<(GameObject target, double at)> destroys = new List<(GameObject, double)>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static long frame;
-
-        public static double time { get; private set; }
+        static double time;
 
         public static IReadOnlyList<GameObject> Objects => objects;
 
@@ -71,10 +70,7 @@ namespace UnityEngine
                 if (destroy.at <= time + Slack)
                 {
                     destroys.Remove(destroy);
-                    if (destroy.target is Component component)
-                        component.gameObject.components.Remove(component);
-                    else
-                        objects.Remove((GameObject)destroy.target);
+                    objects.Remove(destroy.target);
                 }
         }
 
@@ -84,7 +80,7 @@ namespace UnityEngine
                 coroutines.Add((owner, routine, time + ((routine.Current as WaitForSeconds)?.seconds ?? 0)));
         }
 
-        internal static void DestroyAfter(Object target, float seconds)
+        internal static void DestroyAfter(GameObject target, float seconds)
         {
             destroys.Add((target, time + seconds));
         }

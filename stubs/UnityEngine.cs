@@ -28,7 +28,7 @@ namespace UnityEngine
         }
 
         /// <summary>Gone from the scene t seconds of play later.</summary>
-        public static void Destroy(Object obj, float t)
+        public static void Destroy(GameObject obj, float t)
         {
             Engine.DestroyAfter(obj, t);
         }
