@@ -59,7 +59,7 @@ public class UnlockAvatar10 : MonoBehaviour
 
 	public void AvaTen()
 	{
-		// On the last ad the avatar unlocks as soon as the ad starts, not when it is reported as
+		// On the last ad the avatar unlocks in HandleShowResult, once the ad is reported as
 		// finished.
 		if (ad10 == 1)
 		{
@@ -69,12 +69,6 @@ public class UnlockAvatar10 : MonoBehaviour
 			{
 				var options = new ShowOptions { resultCallback = HandleShowResult };
 				Advertisement.Show("rewardedVideo", options);
-
-				BlockAvatar.SetActive(false);
-				CostAvatar.SetActive(false);
-				Game.numberUnlockAvatars += 1;
-
-				if (Game.SoundsString == "on") { GameObject.Find("ClickUnlockVideo").GetComponent<AudioSource>().Play(); }
 			}
 		}
 
@@ -105,6 +99,14 @@ public class UnlockAvatar10 : MonoBehaviour
 			case ShowResult.Finished:
 				Debug.Log("The ad was successfully shown.");
 				ad10--;
+				if (ad10 == 0)
+				{
+					BlockAvatar.SetActive(false);
+					CostAvatar.SetActive(false);
+					Game.numberUnlockAvatars += 1;
+
+					if (Game.SoundsString == "on") { GameObject.Find("ClickUnlockVideo").GetComponent<AudioSource>().Play(); }
+				}
 				break;
 
 			case ShowResult.Skipped:

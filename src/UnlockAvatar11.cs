@@ -45,8 +45,8 @@ public class UnlockAvatar11 : MonoBehaviour {
 
 	public void AvaEleven()
 	{
-		// The unlock and avatar counter happen when the last ad starts, whatever result the ad
-		// reports.
+		// The unlock and avatar counter happen in HandleShowResult, once the last ad is reported
+		// finished.
 		if (ad11 == 1)
 		{
 			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
@@ -55,12 +55,6 @@ public class UnlockAvatar11 : MonoBehaviour {
 			{
 				var options = new ShowOptions { resultCallback = HandleShowResult };
 				Advertisement.Show("rewardedVideo", options);
-
-				BlockAvatar.SetActive(false);
-				CostAvatar.SetActive(false);
-				Game.numberUnlockAvatars += 1;
-
-				if (Game.SoundsString == "on") { GameObject.Find("ClickUnlockVideo").GetComponent<AudioSource>().Play(); }
 			}
 		}
 
@@ -88,6 +82,14 @@ public class UnlockAvatar11 : MonoBehaviour {
 			case ShowResult.Finished:
 				Debug.Log("The ad was successfully shown.");
 				ad11--;
+				if (ad11 == 0)
+				{
+					BlockAvatar.SetActive(false);
+					CostAvatar.SetActive(false);
+					Game.numberUnlockAvatars += 1;
+
+					if (Game.SoundsString == "on") { GameObject.Find("ClickUnlockVideo").GetComponent<AudioSource>().Play(); }
+				}
 				break;
 
 			case ShowResult.Skipped:

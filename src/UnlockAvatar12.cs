@@ -47,7 +47,7 @@ public class UnlockAvatar12 : MonoBehaviour
 
 	public void AvaTwelve()
 	{
-		// On the final ad the avatar unlocks when the ad is shown.
+		// On the final ad the avatar unlocks when the ad is reported finished.
 		if (ad12 == 1)
 		{
 			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
@@ -56,12 +56,6 @@ public class UnlockAvatar12 : MonoBehaviour
 			{
 				var options = new ShowOptions { resultCallback = HandleShowResult };
 				Advertisement.Show("rewardedVideo", options);
-
-				BlockAvatar.SetActive(false);
-				CostAvatar.SetActive(false);
-				Game.numberUnlockAvatars += 1;
-
-				if (Game.SoundsString == "on") { GameObject.Find("ClickUnlockVideo").GetComponent<AudioSource>().Play(); }
 			}
 		}
 
@@ -89,6 +83,14 @@ public class UnlockAvatar12 : MonoBehaviour
 			case ShowResult.Finished:
 				Debug.Log("The ad was successfully shown.");
 				ad12--;
+				if (ad12 == 0)
+				{
+					BlockAvatar.SetActive(false);
+					CostAvatar.SetActive(false);
+					Game.numberUnlockAvatars += 1;
+
+					if (Game.SoundsString == "on") { GameObject.Find("ClickUnlockVideo").GetComponent<AudioSource>().Play(); }
+				}
 				break;
 
 			case ShowResult.Skipped:

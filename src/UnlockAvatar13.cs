@@ -52,7 +52,7 @@ public class UnlockAvatar13 : MonoBehaviour
 
 	public void AvaThirteen()
 	{
-		// On the final ad the avatar unlocks when the ad is shown.
+		// On the final ad the avatar unlocks when the ad is reported finished.
 		if (ad13 == 1)
 		{
 			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
@@ -61,11 +61,6 @@ public class UnlockAvatar13 : MonoBehaviour
 			{
 				var options = new ShowOptions { resultCallback = HandleShowResult };
 				Advertisement.Show("rewardedVideo", options);
-				BlockAvatar.SetActive(false);
-				CostAvatar.SetActive(false);
-				Game.numberUnlockAvatars += 1;
-
-				if (Game.SoundsString == "on") { GameObject.Find("ClickUnlockVideo").GetComponent<AudioSource>().Play(); }
 			}
 		}
 
@@ -93,6 +88,14 @@ public class UnlockAvatar13 : MonoBehaviour
 			case ShowResult.Finished:
 				Debug.Log("The ad was successfully shown.");
 				ad13--;
+				if (ad13 == 0)
+				{
+					BlockAvatar.SetActive(false);
+					CostAvatar.SetActive(false);
+					Game.numberUnlockAvatars += 1;
+
+					if (Game.SoundsString == "on") { GameObject.Find("ClickUnlockVideo").GetComponent<AudioSource>().Play(); }
+				}
 				break;
 
 			case ShowResult.Skipped:

@@ -55,12 +55,6 @@ public class UnlockAvatar15 : MonoBehaviour
 			{
 				var options = new ShowOptions { resultCallback = HandleShowResult };
 				Advertisement.Show("rewardedVideo", options);
-
-				BlockAvatar.SetActive(false);
-				CostAvatar.SetActive(false);
-				Game.numberUnlockAvatars += 1;
-
-				if (Game.SoundsString == "on") { GameObject.Find("ClickUnlockVideo").GetComponent<AudioSource>().Play(); }
 			}
 		}
 
@@ -88,6 +82,14 @@ public class UnlockAvatar15 : MonoBehaviour
 			case ShowResult.Finished:
 				Debug.Log("The ad was successfully shown.");
 				ad15--;
+				if (ad15 == 0)
+				{
+					BlockAvatar.SetActive(false);
+					CostAvatar.SetActive(false);
+					Game.numberUnlockAvatars += 1;
+
+					if (Game.SoundsString == "on") { GameObject.Find("ClickUnlockVideo").GetComponent<AudioSource>().Play(); }
+				}
 				break;
 
 			case ShowResult.Skipped:

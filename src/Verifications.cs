@@ -19,21 +19,21 @@ public class Verifications : MonoBehaviour
     {
         HowSubscribers.text = "ВАШИ ПОДПИСЧИКИ: " + FormSubs;
 
-        // Every count that reaches 1M also reaches 100k, so the first branch always wins and the
-        // two later branches never run here.
+        // These checks run in rising order, so a higher milestone hides the lower badge that was
+        // turned on just before it.
         if (Game.subscribers >= 100000)
         {
             For100k.SetActive(true);
-            For100k.SetActive(false);
+            For1kk.SetActive(false);
             For10kk.SetActive(false);
         }
-        else if (Game.subscribers >= 1000000)
+        if (Game.subscribers >= 1000000)
         {
             For100k.SetActive(false);
             For10kk.SetActive(false);
             For1kk.SetActive(true);
         }
-        else if (Game.subscribers >= 10000000)
+        if (Game.subscribers >= 10000000)
         {
             For100k.SetActive(false);
             For1kk.SetActive(false);

@@ -170,14 +170,15 @@ public class Video1 : MonoBehaviour
                         }
                         else if (rand5 > 5)
                         {
-                            // Each full group of 5 adds 5 likes and 1 dislike; a remainder of 1..5
-                            // adds no likes here.
+                            // Each full group of 5 adds 5 likes and 1 dislike; the remainder of 1..5
+                            // is added as likes after the loop.
                             while (rand5 > 5)
                             {
                                 Game.like[0] += 5;
                                 rand5 -= 5;
                                 rand6 += 1;
                             }
+                            Game.like[0] += rand5;
                             Game.dislike[0] += rand6;
 
                             randLikeOrDis = 0;
@@ -245,11 +246,11 @@ public class Video1 : MonoBehaviour
         //после определённого число view, увеличивается число денег
         if (Game.countViews[0] >= randNum)
         {
-            // Integer division drops the leftover views: 65 views with randNum 30 pays 2 and the 5
-            // left over are lost.
+            // Integer division: 65 views with randNum 30 pays 2 and the 5 left over stay for the
+            // next payout.
             Game.AllMoney += (Game.countViews[0] / randNum);
             Game.money += (Game.countViews[0] / randNum);
-            Game.countViews[0] = 0;          
+            Game.countViews[0] %= randNum;
         }
 
         // проверка для увеличения число подписчиков
@@ -260,12 +261,12 @@ public class Video1 : MonoBehaviour
             {
                 Quest.indicatorQuest += 1;
             }
-            // Only the i with totalSub between randSumForSub*i and randSumForSub*(i+1) passes.
-            // Example: 130 against 50 gives i = 2. At an exact multiple such as 100, both i = 1
-            // and i = 2 pass, so 3 are added.
+            // Only the i with randSumForSub*i <= totalSub < randSumForSub*(i+1) passes.
+            // Example: 130 against 50 gives i = 2, and an exact multiple such as 100 gives i = 2
+            // alone.
             for (int i = 1; i <= 1000000; i++) //сделал для получения от 1 до 999 подписчиков
             {
-                if (Game.totalSub[0] >= (Game.randSumForSub[0] * i) && Game.totalSub[0] <= (Game.randSumForSub[0] * secondNumber)) //secondNumber - число на 1 больше чем i, для проверки что 1ое число больше или равно первый раз для получения от 1  и меньше или равно равно 2му проверки
+                if (Game.totalSub[0] >= (Game.randSumForSub[0] * i) && Game.totalSub[0] < (Game.randSumForSub[0] * secondNumber)) //secondNumber - число на 1 больше чем i, для проверки что 1ое число больше или равно первый раз для получения от 1  и меньше 2го
                 {
                     Game.subscribers += i;
                     Freelancers.subsForBonus += i;

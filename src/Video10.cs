@@ -177,14 +177,15 @@ public class Video10 : MonoBehaviour
                         }
                         else if (rand5 > 5)
                         {
-                            // Each full group of 5 adds 5 likes and 1 dislike; a remainder of 1..5
-                            // adds no likes here.
+                            // Each full group of 5 adds 5 likes and 1 dislike; the remainder of 1..5
+                            // is added as likes after the loop.
                             while (rand5 > 5)
                             {
                                 Game.like[9] += 5;
                                 rand5 -= 5;
                                 rand6 += 1;
                             }
+                            Game.like[9] += rand5;
                             Game.dislike[9] += rand6;
 
                             randLikeOrDis = 0;
@@ -255,7 +256,7 @@ public class Video10 : MonoBehaviour
             // Integer division: 130 views with randNum 30 pays 4.
             Game.AllMoney += (Game.countViews[9] / randNum);
             Game.money += (Game.countViews[9] / randNum);
-            Game.countViews[9] = 0;
+            Game.countViews[9] %= randNum;
         }
 
       
@@ -268,11 +269,11 @@ public class Video10 : MonoBehaviour
             {
                 Quest.indicatorQuest += 1;
             }
-            // The loop picks i with randSumForSub*i <= totalSub <= randSumForSub*(i+1). Example:
-            // 200 against 60 gives 3. An exact multiple matches two values of i.
+            // The loop picks i with randSumForSub*i <= totalSub < randSumForSub*(i+1). Example:
+            // 200 against 60 gives 3. An exact multiple matches one value of i.
             for (int i = 1; i <= 1000000; i++) //сделал для получения от 1 до 999 подписчиков
             {
-                if (Game.totalSub[9] >= (Game.randSumForSub[9] * i) && Game.totalSub[9] <= (Game.randSumForSub[9] * secondNumber)) //secondNumber - число на 1 больше чем i, для проверки что 1ое число больше или равно первый раз для получения от 1  и меньше или равно равно 2му проверки
+                if (Game.totalSub[9] >= (Game.randSumForSub[9] * i) && Game.totalSub[9] < (Game.randSumForSub[9] * secondNumber)) //secondNumber - число на 1 больше чем i, для проверки что 1ое число больше или равно первый раз для получения от 1  и меньше 2го
                 {
                     Game.subscribers += i;
                     Freelancers.subsForBonus += i;

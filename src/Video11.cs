@@ -168,14 +168,15 @@ public class Video11 : MonoBehaviour
                         }
                         else if (rand5 > 5)
                         {
-                            // Each full group of 5 adds 5 likes and 1 dislike; a remainder of 1..5
-                            // adds no likes here.
+                            // Each full group of 5 adds 5 likes and 1 dislike; the remainder of 1..5
+                            // is added as likes after the loop.
                             while (rand5 > 5)
                             {
                                 Game.like[10] += 5;
                                 rand5 -= 5;
                                 rand6 += 1;
                             }
+                            Game.like[10] += rand5;
                             Game.dislike[10] += rand6;
 
                             randLikeOrDis = 0;
@@ -247,7 +248,7 @@ public class Video11 : MonoBehaviour
             // extra only shows up from 150 views, which pay 5 + 1 = 6.
             Game.AllMoney += (Game.countViews[10] / randNum) + ((Game.countViews[10] * 20) / 100) / randNum;
             Game.money += (Game.countViews[10] / randNum) + ((Game.countViews[10] * 20) / 100) / randNum;
-            Game.countViews[10] = 0;
+            Game.countViews[10] %= randNum;
         }
 
         // проверка для увеличения число подписчиков
@@ -259,10 +260,10 @@ public class Video11 : MonoBehaviour
                 Quest.indicatorQuest += 1;
             }
             // Same band search: 130 against 50 adds 2 subscribers, and an exact multiple such as
-            // 100 adds 3.
+            // 100 adds 2.
             for (int i = 1; i <= 1000000; i++) //сделал для получения от 1 до 999 подписчиков
             {
-                if (Game.totalSub[10] >= (Game.randSumForSub[10] * i) && Game.totalSub[10] <= (Game.randSumForSub[10] * secondNumber)) //secondNumber - число на 1 больше чем i, для проверки что 1ое число больше или равно первый раз для получения от 1  и меньше или равно равно 2му проверки
+                if (Game.totalSub[10] >= (Game.randSumForSub[10] * i) && Game.totalSub[10] < (Game.randSumForSub[10] * secondNumber)) //secondNumber - число на 1 больше чем i, для проверки что 1ое число больше или равно первый раз для получения от 1  и меньше 2го
                 {
                     Game.subscribers += i;
                     Freelancers.subsForBonus += i;

@@ -140,6 +140,7 @@ public class Video12:MonoBehaviour {
 								rand5 -= 5;
 								rand6++;
 							}
+							Game.like [11] += rand5;
 							Game.dislike [11] += rand6;
 							randLikeOrDis = 0;
 							rand3 = 0;
@@ -193,7 +194,7 @@ public class Video12:MonoBehaviour {
 			// this gives 2 + 30 / 30 = 3.
 			Game.AllMoney += Game.countViews [11] / randNum + (((Game.countViews [11] * 50) / 100) / randNum);
 			Game.money += Game.countViews [11] / randNum + (((Game.countViews [11] * 50) / 100) / randNum);
-			Game.countViews [11] = 0;
+			Game.countViews [11] %= randNum;
 		}
 		if (Game.totalSub [11] >= Game.randSumForSub [11]) {
 			int tisf = 2;
@@ -201,10 +202,10 @@ public class Video12:MonoBehaviour {
 				Quest.indicatorQuest++;
 			}
 			// The loop always makes a million passes. Pass tr checks whether totalSub lies within
-			// [tr, tr+1] times the target. A target of 60 with a totalSub of 130 matches only at
+			// [tr, tr+1) times the target. A target of 60 with a totalSub of 130 matches only at
 			// tr = 2, which adds 2 subscribers.
 			for (int tr = 1; tr <= 1000000; tr++) {
-				if (Game.totalSub [11] >= (Game.randSumForSub [11] * tr) && Game.totalSub [11] <= (Game.randSumForSub [11] * tisf)) {
+				if (Game.totalSub [11] >= (Game.randSumForSub [11] * tr) && Game.totalSub [11] < (Game.randSumForSub [11] * tisf)) {
 					Game.subscribers += tr;
 					Freelancers.subsForBonus+=tr;
 				}

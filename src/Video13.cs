@@ -138,6 +138,7 @@ public class Video13:MonoBehaviour {
 								rand5 -= 5;
 								rand6++;
 							}
+							Game.like [12] += rand5;
 							Game.dislike [12] += rand6;
 							randLikeOrDis = 0;
 							rand3 = 0;
@@ -191,7 +192,7 @@ public class Video13:MonoBehaviour {
 			// this gives 2 + 1 = 3.
 			Game.AllMoney += Game.countViews [12] / randNum + (((Game.countViews [12] * 50) / 100) / randNum);
 			Game.money += Game.countViews [12] / randNum + (((Game.countViews [12] * 50) / 100) / randNum);
-			Game.countViews [12] = 0;
+			Game.countViews [12] %= randNum;
 		}
 		if (Game.totalSub [12] >= Game.randSumForSub [12]) {
 			int tisf = 2;
@@ -199,10 +200,10 @@ public class Video13:MonoBehaviour {
 				Quest.indicatorQuest++;
 			}
 			// The loop always makes a million passes. Pass tr checks whether totalSub lies within
-			// [tr, tr+1] times the target. A target of 60 with a totalSub of 130 adds 2
+			// [tr, tr+1) times the target. A target of 60 with a totalSub of 130 adds 2
 			// subscribers.
 			for (int tr = 1; tr <= 1000000; tr++) {
-				if (Game.totalSub [12] >= (Game.randSumForSub [12] * tr) && Game.totalSub [12] <= (Game.randSumForSub [12] * tisf)) {
+				if (Game.totalSub [12] >= (Game.randSumForSub [12] * tr) && Game.totalSub [12] < (Game.randSumForSub [12] * tisf)) {
 					Game.subscribers += tr;
 					Freelancers.subsForBonus+=tr;
 				}

@@ -138,6 +138,7 @@ public class Video14:MonoBehaviour {
 								rand5 -= 5;
 								rand6++;
 							}
+							Game.like [13] += rand5;
 							Game.dislike [13] += rand6;
 							randLikeOrDis = 0;
 							rand3 = 0;
@@ -191,7 +192,7 @@ public class Video14:MonoBehaviour {
 			// 30 this gives 2 + 240 / 30 = 10.
 			Game.AllMoney += Game.countViews [13] / randNum + (((Game.countViews [13] * 400) / 100) / randNum);
 			Game.money += Game.countViews [13] / randNum + (((Game.countViews [13] * 400) / 100) / randNum);
-			Game.countViews [13] = 0;
+			Game.countViews [13] %= randNum;
 		}
 		if (Game.totalSub [13] >= Game.randSumForSub [13]) {
 			int tisf = 2;
@@ -199,10 +200,10 @@ public class Video14:MonoBehaviour {
 				Quest.indicatorQuest++;
 			}
 			// The loop always makes a million passes. Pass tr checks whether totalSub lies within
-			// [tr, tr+1] times the target. A target of 60 with a totalSub of 130 adds 2
+			// [tr, tr+1) times the target. A target of 60 with a totalSub of 130 adds 2
 			// subscribers.
 			for (int tr = 1; tr <= 1000000; tr++) {
-				if (Game.totalSub [13] >= (Game.randSumForSub [13] * tr) && Game.totalSub [13] <= (Game.randSumForSub [13] * tisf)) {
+				if (Game.totalSub [13] >= (Game.randSumForSub [13] * tr) && Game.totalSub [13] < (Game.randSumForSub [13] * tisf)) {
 					Game.subscribers += tr;
 					Freelancers.subsForBonus+=tr;
 				}

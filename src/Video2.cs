@@ -138,6 +138,7 @@ public class Video2:MonoBehaviour {
 								rand5 -= 5;
 								rand6++;
 							}
+							Game.like [1] += rand5;
 							Game.dislike [1] += rand6;
 							randLikeOrDis = 0;
 							rand3 = 0;
@@ -187,10 +188,10 @@ public class Video2:MonoBehaviour {
 		}
 		if (Game.countViews [1] >= randNum) {
 			// Pays one coin per randNum views, using integer division. With 75 views and a randNum
-			// of 30 this gives 2, and the remainder is lost when the counter resets.
+			// of 30 this gives 2, and the remainder stays for the next payout.
 			Game.AllMoney += Game.countViews [1] / randNum;
 			Game.money += Game.countViews [1] / randNum;
-			Game.countViews [1] = 0;
+			Game.countViews [1] %= randNum;
 		}
 		if (Game.totalSub [1] >= Game.randSumForSub [1]) {
 			int tisf = 2;
@@ -198,10 +199,10 @@ public class Video2:MonoBehaviour {
 				Quest.indicatorQuest++;
 			}
 			// The loop always makes a million passes. Pass tr checks whether totalSub lies within
-			// [tr, tr+1] times the target. A target of 60 with a totalSub of 130 adds 2
+			// [tr, tr+1) times the target. A target of 60 with a totalSub of 130 adds 2
 			// subscribers.
 			for (int tr = 1; tr <= 1000000; tr++) {
-				if (Game.totalSub [1] >= (Game.randSumForSub [1] * tr) && Game.totalSub [1] <= (Game.randSumForSub [1] * tisf)) {
+				if (Game.totalSub [1] >= (Game.randSumForSub [1] * tr) && Game.totalSub [1] < (Game.randSumForSub [1] * tisf)) {
 					Game.subscribers += tr;
 					Freelancers.subsForBonus+=tr;
 				}

@@ -187,6 +187,7 @@ public class Video3 : MonoBehaviour
 									rand5 -= 5;
 									rand6++;
 								}
+								Game.like [2] += rand5;
 								Game.dislike [2]= Game.dislike [2] + rand6;
 								randLikeOrDis = 0;
 								rand3 = 0;
@@ -250,11 +251,11 @@ public class Video3 : MonoBehaviour
 
 			if (Game.countViews [2] >= randNum) 
 			{
-				// One coin per randNum views; the remainder is dropped by the reset. Example: 65
-				// views at 30 gives 2 and 5 are lost.
+				// One coin per randNum views; the remainder stays in the counter. Example: 65
+				// views at 30 gives 2 and 5 are kept.
 				Game.AllMoney += Game.countViews[2] / randNum; 
 				Game.money += Game.countViews[2] / randNum;
-				Game.countViews [2] = 0;
+				Game.countViews [2] %= randNum;
 			}
 			
 			if (Game.totalSub[2] >= Game.randSumForSub[2])
@@ -265,12 +266,12 @@ public class Video3 : MonoBehaviour
 				Quest.indicatorQuest ++;
 			}
 
-			// Finds i with i*target <= totalSub <= (i+1)*target. When totalSub is an exact
-			// multiple, two i values match and both award. The loop always runs a million steps
+			// Finds i with i*target <= totalSub < (i+1)*target. When totalSub is an exact
+			// multiple, only the higher i matches. The loop always runs a million steps
 			// per threshold hit.
 			for (int i = 1; i <= 1000000; i++)
 			{
-				if (Game.totalSub [2] >= (Game.randSumForSub [2] * i) && Game.totalSub [2] <= (Game.randSumForSub [2] * g))
+				if (Game.totalSub [2] >= (Game.randSumForSub [2] * i) && Game.totalSub [2] < (Game.randSumForSub [2] * g))
 				{
 					Game.subscribers +=  i;
 						Freelancers.subsForBonus += i;

@@ -177,14 +177,15 @@ public class Video4 : MonoBehaviour
                         }
                         else
                         {
-                            // Only multiples of five are added as likes here; the leftover after
-                            // the loop is dropped.
+                            // Blocks of five are added as likes here; the leftover after
+                            // the loop is added too.
                             while (rand5 > 5)
                             {
                                 Game.like[3] += 5;
                                 rand5 -= 5;
                                 rand6++;
                             }
+                            Game.like[3] += rand5;
                             Game.dislike[3] = Game.dislike[3] + rand6;
                             randLikeOrDis = 0;
                             rand3 = 0;
@@ -245,11 +246,11 @@ public class Video4 : MonoBehaviour
 
         if (Game.countViews[3] >= randNum)
         {
-            // Integer division: 95 views with randNum 30 pays 3 and the 5 leftover are discarded
-            // by the reset.
+            // Integer division: 95 views with randNum 30 pays 3 and the 5 leftover are kept
+            // for the next payout.
             Game.AllMoney += Game.countViews[3] / randNum;
             Game.money += Game.countViews[3] / randNum;
-            Game.countViews[3] = 0;
+            Game.countViews[3] %= randNum;
         }
 
         if (Game.totalSub[3] >= Game.randSumForSub[3])
@@ -263,10 +264,10 @@ public class Video4 : MonoBehaviour
             }
 
             // Awards i for the band i*target..(i+1)*target holding totalSub; an exact multiple
-            // matches two bands and pays twice. Always a million iterations.
+            // falls in the higher band only. Always a million iterations.
             for (int i = 1; i <= 1000000; i++)
             {
-                if (Game.totalSub[3] >= (Game.randSumForSub[3] * i) && Game.totalSub[3] <= (Game.randSumForSub[3] * g))
+                if (Game.totalSub[3] >= (Game.randSumForSub[3] * i) && Game.totalSub[3] < (Game.randSumForSub[3] * g))
                 {
                     Game.subscribers += i;
 						Freelancers.subsForBonus += i;

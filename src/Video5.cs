@@ -177,14 +177,15 @@ public class Video5 : MonoBehaviour
                         }
                         else
                         {
-                            // The remainder under six left in rand5 is discarded, not added as
-                            // likes.
+                            // The remainder under six left in rand5 is added as likes after the
+                            // loop.
                             while (rand5 > 5)
                             {
                                 Game.like[4] += 5;
                                 rand5 -= 5;
                                 rand6++;
                             }
+                            Game.like[4] += rand5;
                             Game.dislike[4] = Game.dislike[4] + rand6;
                             randLikeOrDis = 0;
                             rand3 = 0;
@@ -244,10 +245,10 @@ public class Video5 : MonoBehaviour
 
         if (Game.countViews[4] >= randNum)
         {
-            // Pays whole coins per randNum views; the remainder is lost when the counter resets.
+            // Pays whole coins per randNum views; the remainder stays in the counter.
             Game.AllMoney += Game.countViews[4] / randNum;
             Game.money += Game.countViews[4] / randNum;
-            Game.countViews[4] = 0;
+            Game.countViews[4] %= randNum;
         }
 
         if (Game.totalSub[4] >= Game.randSumForSub[4])
@@ -260,10 +261,10 @@ public class Video5 : MonoBehaviour
             }
 
             // Pays i where totalSub falls between i and i+1 multiples of the target; exact
-            // multiples hit two bands. A fixed million iterations each time.
+            // multiples hit the higher band. A fixed million iterations each time.
             for (int i = 1; i <= 1000000; i++)
             {
-                if (Game.totalSub[4] >= (Game.randSumForSub[4] * i) && Game.totalSub[4] <= (Game.randSumForSub[4] * g))
+                if (Game.totalSub[4] >= (Game.randSumForSub[4] * i) && Game.totalSub[4] < (Game.randSumForSub[4] * g))
                 {
                     Game.subscribers += i;
 						Freelancers.subsForBonus += i;

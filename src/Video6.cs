@@ -177,6 +177,7 @@ public class Video6 : MonoBehaviour
 									rand5 -= 5;
 									rand6++;
 								}
+								Game.like [5] += rand5;
 								Game.dislike [5]= Game.dislike [5] + rand6;
 								randLikeOrDis = 0;
 								rand3 = 0;
@@ -236,10 +237,10 @@ public class Video6 : MonoBehaviour
 
 			if (Game.countViews [5] >= randNum) 
 			{
-				// Example: 70 views, randNum 30: pays 2, the 10 extra views are discarded.
+				// Example: 70 views, randNum 30: pays 2, the 10 extra views are kept.
 				Game.AllMoney += Game.countViews[5] / randNum; 
 				Game.money += Game.countViews[5] / randNum;
-				Game.countViews [5] = 0;
+				Game.countViews [5] %= randNum;
 			}
 			
 			if (Game.totalSub[5] >= Game.randSumForSub[5])
@@ -250,11 +251,11 @@ public class Video6 : MonoBehaviour
 				Quest.indicatorQuest ++;
 			}
 
-			// Band i*target..(i+1)*target pays i; an exact multiple pays two bands. Runs all
+			// Band i*target..(i+1)*target pays i; an exact multiple pays the higher band. Runs all
 			// million steps.
 			for (int i = 1; i <= 1000000; i++)
 			{
-				if (Game.totalSub [5] >= (Game.randSumForSub [5] * i) && Game.totalSub [5] <= (Game.randSumForSub [5] * g))
+				if (Game.totalSub [5] >= (Game.randSumForSub [5] * i) && Game.totalSub [5] < (Game.randSumForSub [5] * g))
 				{
 					Game.subscribers +=  i;
 						Freelancers.subsForBonus += i;

@@ -189,6 +189,7 @@ public class Video7 : MonoBehaviour
 
                            rand6++;
                        }
+                       Game.like[6] += rand5;
 
                        Game.dislike[6] += rand6;
                         randLikeOrDis = 0;
@@ -259,15 +260,15 @@ public class Video7 : MonoBehaviour
             Game.AllMoney += Game.sumMoneyChance;
             Game.money += Game.sumMoneyChance;
         }
-        // Pays one coin per randNum views, and the reset drops the remainder. For example, 40
-        // views at 27 pays 1 and discards 13.
+        // Pays one coin per randNum views, and the remainder stays for the next. For example,
+        // 40 views at 27 pays 1 and keeps 13.
         if (Game.countViews[6] >= randNum)
             {
                 Game.AllMoney += Game.countViews[6] / randNum;
                 
               
                 Game.money += Game.countViews[6] / randNum;
-                Game.countViews[6] = 0;
+                Game.countViews[6] %= randNum;
 
             }
             if (Game.totalSub[6] >= Game.randSumForSub[6])
@@ -282,7 +283,7 @@ public class Video7 : MonoBehaviour
                 // a total of 150, it pays 2. The loop always makes a million passes.
                 for (int i = 1; i <= 1000000; i++)
                 {
-                    if (Game.totalSub[6] >= Game.randSumForSub[6] * i && Game.totalSub[6] <= Game.randSumForSub[6] * randNumber)
+                    if (Game.totalSub[6] >= Game.randSumForSub[6] * i && Game.totalSub[6] < Game.randSumForSub[6] * randNumber)
                     {
                         Game.subscribers += i;
                         Freelancers.subsForBonus += i;

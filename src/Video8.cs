@@ -189,6 +189,7 @@ public class Video8 : MonoBehaviour
 
                             rand6++;
                         }
+                        Game.like[7] += rand5;
 
                         Game.dislike[7] += rand6;
                         randLikeOrDis = 0;
@@ -261,15 +262,15 @@ public class Video8 : MonoBehaviour
             Game.money += Game.sumMoneyChance;
         }
 
-        // Pays one coin per randNum views, and the reset drops the remainder. For example, 40
-        // views at 25 pays 1 and discards 15.
+        // Pays one coin per randNum views, and the remainder stays for the next. For example,
+        // 40 views at 25 pays 1 and keeps 15.
         if (Game.countViews[7] >= randNum)
             {
                 Game.AllMoney += Game.countViews[7] / randNum;
                 
               
                 Game.money += Game.countViews[7] / randNum;
-                Game.countViews[7] = 0;
+                Game.countViews[7] %= randNum;
             }
 
             if (Game.totalSub[7] >= Game.randSumForSub[7])
@@ -284,7 +285,7 @@ public class Video8 : MonoBehaviour
                 // a total of 150, it pays 2. The loop always makes a million passes.
                 for (int i = 1; i <= 1000000; i++)
                 {
-                    if (Game.totalSub[7] >= Game.randSumForSub[7] * i && Game.totalSub[7] <= Game.randSumForSub[7] * randNumber)
+                    if (Game.totalSub[7] >= Game.randSumForSub[7] * i && Game.totalSub[7] < Game.randSumForSub[7] * randNumber)
                     {
                         Game.subscribers +=i;
                         Freelancers.subsForBonus += i;

@@ -192,6 +192,7 @@ public class Video9 : MonoBehaviour
 
                            rand6++;
                        }
+                       Game.like[8] += rand5;
 
                        Game.dislike[8] += rand6;
                         randLikeOrDis = 0;
@@ -266,8 +267,8 @@ public class Video9 : MonoBehaviour
             Game.money += Game.sumMoneyChance;
         }
 
-        // Pays one coin per randNum views, and the reset drops the remainder. For example, 40
-        // views at 30 pays 1 and discards 10.
+        // Pays one coin per randNum views, and the remainder stays for the next. For example,
+        // 40 views at 30 pays 1 and keeps 10.
         if (Game.countViews[8] >= randNum)
             {
            
@@ -275,7 +276,7 @@ public class Video9 : MonoBehaviour
                 
              
                 Game.money += Game.countViews[8] / randNum;
-                Game.countViews[8] = 0;
+                Game.countViews[8] %= randNum;
 
             }
 
@@ -291,7 +292,7 @@ public class Video9 : MonoBehaviour
                 // a total of 150, it pays 2. The loop always makes a million passes.
                 for (int i = 1; i <= 1000000; i++)
                 {
-                    if (Game.totalSub[8] >= Game.randSumForSub[8] * i && Game.totalSub[8] <= Game.randSumForSub[8] * randNumber)
+                    if (Game.totalSub[8] >= Game.randSumForSub[8] * i && Game.totalSub[8] < Game.randSumForSub[8] * randNumber)
                     {
                         Game.subscribers +=i;
                         Freelancers.subsForBonus += i;

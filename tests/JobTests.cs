@@ -28,6 +28,7 @@ public class JobTests : SceneTest
         Game.clickatonce = 100;
         Game.chanceForMoney = 99;
         Game.randSumForSub[0] = 100;
+        Game.randSumForSub[7] = 750;
         GamesBanners.clicksForGrant = 999;
         Quest.QuestOn = 1;
         Quest.typeQuest = "views_money";
@@ -48,6 +49,8 @@ public class JobTests : SceneTest
             Program.Play("Video" + video + ".ClickViews");
         Assert.Equal(timesTheTap.Select(x => x * 100), Game.views);
         Assert.Equal("+1500 VIEWS", Label("Video8.PlusViewText"));
+        // Video 8's 1500 views are exactly twice its subscriber threshold: 2 subscribers, not 1 + 2.
+        Assert.Equal(1 + 2, Game.subscribers);
         Assert.Equal(14, Game.allclicks);
     }
 

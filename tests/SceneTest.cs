@@ -29,6 +29,8 @@ public abstract class SceneTest
         foreach ((FieldInfo field, object value) in start)
             field.SetValue(null, value is Array a ? a.Clone() : value);
         Scene.Load();
+        // The first frame's income ticks roll for a critical coin at random; each test starts without it.
+        Game.money = Game.AllMoney = 0;
         AudioSource.Played = sound => sounds.Add(sound.name);
     }
 
