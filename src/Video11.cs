@@ -248,7 +248,7 @@ public class Video11 : MonoBehaviour
             // extra only shows up from 150 views, which pay 5 + 1 = 6.
             Game.AllMoney += (Game.countViews[10] / randNum) + ((Game.countViews[10] * 20) / 100) / randNum;
             Game.money += (Game.countViews[10] / randNum) + ((Game.countViews[10] * 20) / 100) / randNum;
-            Game.countViews[10] %= randNum;
+            Game.countViews[10] = 0;
         }
 
         // проверка для увеличения число подписчиков

@@ -194,7 +194,7 @@ public class Video12:MonoBehaviour {
 			// this gives 2 + 30 / 30 = 3.
 			Game.AllMoney += Game.countViews [11] / randNum + (((Game.countViews [11] * 50) / 100) / randNum);
 			Game.money += Game.countViews [11] / randNum + (((Game.countViews [11] * 50) / 100) / randNum);
-			Game.countViews [11] %= randNum;
+			Game.countViews [11] = 0;
 		}
 		if (Game.totalSub [11] >= Game.randSumForSub [11]) {
 			int tisf = 2;

@@ -192,7 +192,7 @@ public class Video13:MonoBehaviour {
 			// this gives 2 + 1 = 3.
 			Game.AllMoney += Game.countViews [12] / randNum + (((Game.countViews [12] * 50) / 100) / randNum);
 			Game.money += Game.countViews [12] / randNum + (((Game.countViews [12] * 50) / 100) / randNum);
-			Game.countViews [12] %= randNum;
+			Game.countViews [12] = 0;
 		}
 		if (Game.totalSub [12] >= Game.randSumForSub [12]) {
 			int tisf = 2;

@@ -192,7 +192,7 @@ public class Video14:MonoBehaviour {
 			// 30 this gives 2 + 240 / 30 = 10.
 			Game.AllMoney += Game.countViews [13] / randNum + (((Game.countViews [13] * 400) / 100) / randNum);
 			Game.money += Game.countViews [13] / randNum + (((Game.countViews [13] * 400) / 100) / randNum);
-			Game.countViews [13] %= randNum;
+			Game.countViews [13] = 0;
 		}
 		if (Game.totalSub [13] >= Game.randSumForSub [13]) {
 			int tisf = 2;
