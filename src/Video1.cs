@@ -84,9 +84,9 @@ public class Video1 : MonoBehaviour
         randLikeOrDis = randLikeOrDis + (Game.clickatonce * Avatars.bonusFromAvatar);
         if (randLikeOrDis >= rand1)
         {
-            // newran is 1..4, so about one payout in four goes down the dislike branch.
-            int newran = Random.Range(1, 5);
-            if (newran == 1) // dislike больше или равно rand1
+            // likeOrDis is 1..4, so about one payout in four goes down the dislike branch.
+            int likeOrDis = Random.Range(1, 5);
+            if (likeOrDis == 1) // dislike больше или равно rand1
             {
                 if (randLikeOrDis >= rand1)
                 {
@@ -216,9 +216,9 @@ public class Video1 : MonoBehaviour
         Game.countViews[0] += Game.clickatonce * Avatars.bonusFromAvatar;
         Game.totalSub[0] += Game.clickatonce * Avatars.bonusFromAvatar;
 
-        GameObject prefabObj = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity) as GameObject;
-        prefabObj.transform.SetParent(canvas.transform);
-        Destroy(prefabObj, 1f);
+        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity) as GameObject;
+        flyer.transform.SetParent(canvas.transform);
+        Destroy(flyer, 1f);
 
         if (Quest.QuestOn == 1)
         {

@@ -92,8 +92,8 @@ public class Video10 : MonoBehaviour
         randLikeOrDis = randLikeOrDis + Game.clickatonce4x;
         if (randLikeOrDis >= rand1)
         {
-            int newran = Random.Range(1, 5);
-            if (newran == 1) // dislike больше или равно rand1
+            int likeOrDis = Random.Range(1, 5);
+            if (likeOrDis == 1) // dislike больше или равно rand1
             {
                 if (randLikeOrDis >= rand1)
                 {
@@ -223,9 +223,9 @@ public class Video10 : MonoBehaviour
         Game.countViews[9] += Game.clickatonce4x * Avatars.bonusFromAvatar;
         Game.totalSub[9] += Game.clickatonce4x * Avatars.bonusFromAvatar;
 
-        GameObject prefabObj = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity) as GameObject;
-        prefabObj.transform.SetParent(canvas.transform);
-        Destroy(prefabObj, 1f);
+        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity) as GameObject;
+        flyer.transform.SetParent(canvas.transform);
+        Destroy(flyer, 1f);
 
         if(Quest.QuestOn == 1)
         {

@@ -83,8 +83,8 @@ public class Video11 : MonoBehaviour
         randLikeOrDis = randLikeOrDis + (Game.clickatonce * Avatars.bonusFromAvatar);
         if (randLikeOrDis >= rand1)
         {
-            int newran = Random.Range(1, 5);
-            if (newran == 1) // dislike больше или равно rand1
+            int likeOrDis = Random.Range(1, 5);
+            if (likeOrDis == 1) // dislike больше или равно rand1
             {
                 if (randLikeOrDis >= rand1)
                 {
@@ -213,9 +213,9 @@ public class Video11 : MonoBehaviour
         Game.countViews[10] += Game.clickatonce * Avatars.bonusFromAvatar;
         Game.totalSub[10] += Game.clickatonce * Avatars.bonusFromAvatar;
 
-        GameObject prefabObj = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity) as GameObject;
-        prefabObj.transform.SetParent(canvas.transform);
-        Destroy(prefabObj, 1f);
+        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity) as GameObject;
+        flyer.transform.SetParent(canvas.transform);
+        Destroy(flyer, 1f);
 
         if (Quest.QuestOn == 1)
         {

@@ -74,8 +74,8 @@ public class Video13:MonoBehaviour {
 		randLikeOrDis = randLikeOrDis + (Game.clickatonce * Avatars.bonusFromAvatar);
 		if (randLikeOrDis >= rand1) {
 			// The value falls between 1 and 4, so the dislike branch runs on one click in four.
-			int rr = Random.Range (1, 5);
-			if (rr == 1) {
+			int likeOrDis = Random.Range (1, 5);
+			if (likeOrDis == 1) {
 				if (randLikeOrDis >= rand1) {
 					rand5 = randLikeOrDis - rand1;
 					if (rand5 < rand1) {
@@ -167,10 +167,10 @@ public class Video13:MonoBehaviour {
 		Game.totalViews [12] = Game.totalViews [12]+ (Game.clickatonce * Avatars.bonusFromAvatar);
 		Game.countViews [12] = Game.countViews [12] +(Game.clickatonce * Avatars.bonusFromAvatar);
 		Game.totalSub [12] = Game.totalSub [12] + (Game.clickatonce * Avatars.bonusFromAvatar);
-		GameObject temp2 = Instantiate (prefabs [0], prefabs [0].transform.position, Quaternion.identity) as GameObject;
-		temp2.transform.SetParent (canvas.transform);
+		GameObject flyer = Instantiate (prefabs [0], prefabs [0].transform.position, Quaternion.identity) as GameObject;
+		flyer.transform.SetParent (canvas.transform);
 		// The floating "+views" popup removes itself after one second.
-		Destroy (temp2, 1f);
+		Destroy (flyer, 1f);
 		if (Quest.QuestOn == 1) {
 			if (Quest.typeQuest == "views_money" || Quest.typeQuest == "views_subs" ||Quest.typeQuest == "views_grant" ) {
 				Quest.indicatorQuest = Quest.indicatorQuest + (Game.clickatonce * Avatars.bonusFromAvatar);
@@ -195,19 +195,19 @@ public class Video13:MonoBehaviour {
 			Game.countViews [12] = 0;
 		}
 		if (Game.totalSub [12] >= Game.randSumForSub [12]) {
-			int tisf = 2;
+			int secondNumber = 2;
 			if (Quest.typeQuest == "subs_money" ||Quest.typeQuest == "subs_grant" ) {
 				Quest.indicatorQuest++;
 			}
-			// The loop always makes a million passes. Pass tr checks whether totalSub lies within
-			// [tr, tr+1) times the target. A target of 60 with a totalSub of 130 adds 2
+			// The loop always makes a million passes. Pass i checks whether totalSub lies within
+			// [i, i+1) times the target. A target of 60 with a totalSub of 130 adds 2
 			// subscribers.
-			for (int tr = 1; tr <= 1000000; tr++) {
-				if (Game.totalSub [12] >= (Game.randSumForSub [12] * tr) && Game.totalSub [12] < (Game.randSumForSub [12] * tisf)) {
-					Game.subscribers += tr;
-					Freelancers.subsForBonus+=tr;
+			for (int i = 1; i <= 1000000; i++) {
+				if (Game.totalSub [12] >= (Game.randSumForSub [12] * i) && Game.totalSub [12] < (Game.randSumForSub [12] * secondNumber)) {
+					Game.subscribers += i;
+					Freelancers.subsForBonus+=i;
 				}
-				tisf++;
+				secondNumber++;
 			}
 			// The next target falls between 50 and 99.
 			Game.randSumForSub [12] = Random.Range (50, 100);

@@ -98,9 +98,9 @@ public class Video3 : MonoBehaviour
 			{
 				// Int range 1..4 excludes 5, so this branch gives a dislike-led outcome one tap in
 				// four.
-				int rand2 = Random.Range (1, 5);
+				int likeOrDis = Random.Range (1, 5);
 
-				if (rand2 == 1)
+				if (likeOrDis == 1)
 				{
 					if (randLikeOrDis >= rand1)
 					{
@@ -222,9 +222,9 @@ public class Video3 : MonoBehaviour
 			Game.countViews[2] += Game.clickatonce * Avatars.bonusFromAvatar;
 			Game.totalSub[2] += Game.clickatonce * Avatars.bonusFromAvatar;
 
-			GameObject go = Instantiate(prefabs[0],prefabs[0].transform.position,Quaternion.identity);
-			go.transform.SetParent(canvas.transform);
-			Destroy (go, 1f);
+			GameObject flyer = Instantiate(prefabs[0],prefabs[0].transform.position,Quaternion.identity);
+			flyer.transform.SetParent(canvas.transform);
+			Destroy (flyer, 1f);
 
 			if (Quest.QuestOn == 1) 
 			{
@@ -260,7 +260,7 @@ public class Video3 : MonoBehaviour
 			
 			if (Game.totalSub[2] >= Game.randSumForSub[2])
 			{
-			int g = 2;
+			int secondNumber = 2;
 
 			if (Quest.typeQuest == "subs_money" || Quest.typeQuest == "subs_grant") {
 				Quest.indicatorQuest ++;
@@ -271,13 +271,13 @@ public class Video3 : MonoBehaviour
 			// per threshold hit.
 			for (int i = 1; i <= 1000000; i++)
 			{
-				if (Game.totalSub [2] >= (Game.randSumForSub [2] * i) && Game.totalSub [2] < (Game.randSumForSub [2] * g))
+				if (Game.totalSub [2] >= (Game.randSumForSub [2] * i) && Game.totalSub [2] < (Game.randSumForSub [2] * secondNumber))
 				{
 					Game.subscribers +=  i;
 						Freelancers.subsForBonus += i;
 
 				}
-					g++;
+					secondNumber++;
 				}
 				// New target 50..99 for the next batch of subscribers.
 				Game.randSumForSub[2] = Random.Range(50, 100);

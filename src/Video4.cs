@@ -94,9 +94,9 @@ public class Video4 : MonoBehaviour
         if (randLikeOrDis >= rand1)
         {
             // Values 1..4: a one-in-four dislike-led branch.
-            int rand2 = Random.Range(1, 5);
+            int likeOrDis = Random.Range(1, 5);
 
-            if (rand2 == 1)
+            if (likeOrDis == 1)
             {
                 if (randLikeOrDis >= rand1)
                 {
@@ -217,9 +217,9 @@ public class Video4 : MonoBehaviour
         Game.countViews[3] += Game.clickatonce * Avatars.bonusFromAvatar;
         Game.totalSub[3] += Game.clickatonce * Avatars.bonusFromAvatar;
 
-       GameObject go = Instantiate(prefabs[0],prefabs[0].transform.position,Quaternion.identity);
-        go.transform.SetParent(canvas.transform);
-        Destroy(go, 1f);
+       GameObject flyer = Instantiate(prefabs[0],prefabs[0].transform.position,Quaternion.identity);
+        flyer.transform.SetParent(canvas.transform);
+        Destroy(flyer, 1f);
 
         if (Quest.QuestOn == 1)
         {
@@ -255,7 +255,7 @@ public class Video4 : MonoBehaviour
 
         if (Game.totalSub[3] >= Game.randSumForSub[3])
         {
-            int g = 2;
+            int secondNumber = 2;
 
             // Subscriber quests advance once per threshold hit, not per subscriber gained, and do
             // not check QuestOn.
@@ -267,12 +267,12 @@ public class Video4 : MonoBehaviour
             // falls in the higher band only. Always a million iterations.
             for (int i = 1; i <= 1000000; i++)
             {
-                if (Game.totalSub[3] >= (Game.randSumForSub[3] * i) && Game.totalSub[3] < (Game.randSumForSub[3] * g))
+                if (Game.totalSub[3] >= (Game.randSumForSub[3] * i) && Game.totalSub[3] < (Game.randSumForSub[3] * secondNumber))
                 {
                     Game.subscribers += i;
 						Freelancers.subsForBonus += i;
                 }
-                g++;
+                secondNumber++;
             }
             // Next subscriber target is 50..99.
             Game.randSumForSub[3] = UnityEngine.Random.Range(50, 100);

@@ -94,10 +94,10 @@ public class Video5 : MonoBehaviour
         randLikeOrDis += Game.clickatonce * Avatars.bonusFromAvatar;
         if (randLikeOrDis >= rand1)
         {
-            // 1..4, so rand2 == 1 is a 25% chance.
-            int rand2 = Random.Range(1, 5);
+            // 1..4, so likeOrDis == 1 is a 25% chance.
+            int likeOrDis = Random.Range(1, 5);
 
-            if (rand2 == 1)
+            if (likeOrDis == 1)
             {
                 if (randLikeOrDis >= rand1)
                 {
@@ -216,9 +216,9 @@ public class Video5 : MonoBehaviour
         Game.countViews[4] += Game.clickatonce * Avatars.bonusFromAvatar;
         Game.totalSub[4] += Game.clickatonce * Avatars.bonusFromAvatar;
 
-        GameObject go = Instantiate(prefabs[0],prefabs[0].transform.position,Quaternion.identity);
-        go.transform.SetParent(canvas.transform);
-        Destroy(go, 1f);
+        GameObject flyer = Instantiate(prefabs[0],prefabs[0].transform.position,Quaternion.identity);
+        flyer.transform.SetParent(canvas.transform);
+        Destroy(flyer, 1f);
 
         if (Quest.QuestOn == 1)
         {
@@ -253,7 +253,7 @@ public class Video5 : MonoBehaviour
 
         if (Game.totalSub[4] >= Game.randSumForSub[4])
         {
-            int g = 2;
+            int secondNumber = 2;
 
             // Counted per threshold hit regardless of QuestOn.
             if (Quest.typeQuest == "subs_money" || Quest.typeQuest == "subs_grant") {
@@ -264,12 +264,12 @@ public class Video5 : MonoBehaviour
             // multiples hit the higher band. A fixed million iterations each time.
             for (int i = 1; i <= 1000000; i++)
             {
-                if (Game.totalSub[4] >= (Game.randSumForSub[4] * i) && Game.totalSub[4] < (Game.randSumForSub[4] * g))
+                if (Game.totalSub[4] >= (Game.randSumForSub[4] * i) && Game.totalSub[4] < (Game.randSumForSub[4] * secondNumber))
                 {
                     Game.subscribers += i;
 						Freelancers.subsForBonus += i;
                 }
-                g++;
+                secondNumber++;
             }
             // Next target 50..99.
             Game.randSumForSub[4] = UnityEngine.Random.Range(50, 100);

@@ -91,8 +91,8 @@ public class Video6 : MonoBehaviour
 			if (randLikeOrDis >= rand1)
 			{
 				// 1..4: one tap in four goes to the dislike-led branch.
-				int rand2 = Random.Range (1, 5);
-				if (rand2 == 1)
+				int likeOrDis = Random.Range (1, 5);
+				if (likeOrDis == 1)
 				{
 					if (randLikeOrDis >= rand1)
 					{
@@ -208,9 +208,9 @@ public class Video6 : MonoBehaviour
 			Game.countViews[5] += Game.clickatonce * Avatars.bonusFromAvatar;
 			Game.totalSub[5] += Game.clickatonce * Avatars.bonusFromAvatar;
 
-			GameObject go = Instantiate(prefabs[0],prefabs[0].transform.position,Quaternion.identity);
-			go.transform.SetParent(canvas.transform);
-			Destroy (go, 1f);
+			GameObject flyer = Instantiate(prefabs[0],prefabs[0].transform.position,Quaternion.identity);
+			flyer.transform.SetParent(canvas.transform);
+			Destroy (flyer, 1f);
 
 			if (Quest.QuestOn == 1) 
 			{
@@ -245,7 +245,7 @@ public class Video6 : MonoBehaviour
 			
 			if (Game.totalSub[5] >= Game.randSumForSub[5])
 			{
-			int g = 2;
+			int secondNumber = 2;
 
 			if (Quest.typeQuest == "subs_money" || Quest.typeQuest == "subs_grant") {
 				Quest.indicatorQuest ++;
@@ -255,12 +255,12 @@ public class Video6 : MonoBehaviour
 			// million steps.
 			for (int i = 1; i <= 1000000; i++)
 			{
-				if (Game.totalSub [5] >= (Game.randSumForSub [5] * i) && Game.totalSub [5] < (Game.randSumForSub [5] * g))
+				if (Game.totalSub [5] >= (Game.randSumForSub [5] * i) && Game.totalSub [5] < (Game.randSumForSub [5] * secondNumber))
 				{
 					Game.subscribers +=  i;
 						Freelancers.subsForBonus += i;
 				}
-					g++;
+					secondNumber++;
 				}
 				Game.randSumForSub[5] = Random.Range(50, 100);
 				Game.totalSub[5] = 0;

@@ -82,9 +82,10 @@ public class Video7 : MonoBehaviour
 
        if (randLikeOrDis >= rand1)
        {
-           // r runs from 1 to 4, so about one trigger in four takes the dislike-first branch.
-           int r = UnityEngine.Random.Range(1, 5);
-           if (r == 1)
+           // likeOrDis runs from 1 to 4, so about one trigger in four takes the dislike-first
+           // branch.
+           int likeOrDis = UnityEngine.Random.Range(1, 5);
+           if (likeOrDis == 1)
            {
 
                if (randLikeOrDis >= rand1)
@@ -274,7 +275,7 @@ public class Video7 : MonoBehaviour
             if (Game.totalSub[6] >= Game.randSumForSub[6])
             {
 
-                int randNumber = 2;
+                int secondNumber = 2;
                 if(Quest.typeQuest == "subs_money" || Quest.typeQuest == "subs_grant")
                 {
                     Quest.indicatorQuest++;
@@ -283,13 +284,13 @@ public class Video7 : MonoBehaviour
                 // a total of 150, it pays 2. The loop always makes a million passes.
                 for (int i = 1; i <= 1000000; i++)
                 {
-                    if (Game.totalSub[6] >= Game.randSumForSub[6] * i && Game.totalSub[6] < Game.randSumForSub[6] * randNumber)
+                    if (Game.totalSub[6] >= Game.randSumForSub[6] * i && Game.totalSub[6] < Game.randSumForSub[6] * secondNumber)
                     {
                         Game.subscribers += i;
                         Freelancers.subsForBonus += i;
                     }
 
-                    randNumber++;
+                    secondNumber++;
 
                 }
 

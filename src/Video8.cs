@@ -81,9 +81,10 @@ public class Video8 : MonoBehaviour
         randLikeOrDis += Game.clickatonce15x;
         if (randLikeOrDis >= rand1)
         {
-            // r runs from 1 to 4, so about one trigger in four takes the dislike-first branch.
-            int r = UnityEngine.Random.Range(1, 5);
-            if (r == 1)
+            // likeOrDis runs from 1 to 4, so about one trigger in four takes the dislike-first
+            // branch.
+            int likeOrDis = UnityEngine.Random.Range(1, 5);
+            if (likeOrDis == 1)
             {
 
                 if (randLikeOrDis >= rand1)
@@ -276,7 +277,7 @@ public class Video8 : MonoBehaviour
             if (Game.totalSub[7] >= Game.randSumForSub[7])
             {
 
-                int randNumber = 2;
+                int secondNumber = 2;
                 if(Quest.typeQuest == "subs_money" || Quest.typeQuest == "subs_grant")
                 {
                     Quest.indicatorQuest++;
@@ -285,13 +286,13 @@ public class Video8 : MonoBehaviour
                 // a total of 150, it pays 2. The loop always makes a million passes.
                 for (int i = 1; i <= 1000000; i++)
                 {
-                    if (Game.totalSub[7] >= Game.randSumForSub[7] * i && Game.totalSub[7] < Game.randSumForSub[7] * randNumber)
+                    if (Game.totalSub[7] >= Game.randSumForSub[7] * i && Game.totalSub[7] < Game.randSumForSub[7] * secondNumber)
                     {
                         Game.subscribers +=i;
                         Freelancers.subsForBonus += i;
                     }
 
-                    randNumber++;
+                    secondNumber++;
                 }
 
                 // The next threshold is 50 to 79, and any surplus in totalSub is discarded.
