@@ -216,7 +216,7 @@ public class Video1 : MonoBehaviour
         Game.countViews[0] += Game.clickatonce * Avatars.bonusFromAvatar;
         Game.totalSub[0] += Game.clickatonce * Avatars.bonusFromAvatar;
 
-        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity) as GameObject;
+        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity);
         flyer.transform.SetParent(canvas.transform);
         Destroy(flyer, 1f);
 

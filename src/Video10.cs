@@ -223,7 +223,7 @@ public class Video10 : MonoBehaviour
         Game.countViews[9] += Game.clickatonce4x * Avatars.bonusFromAvatar;
         Game.totalSub[9] += Game.clickatonce4x * Avatars.bonusFromAvatar;
 
-        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity) as GameObject;
+        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity);
         flyer.transform.SetParent(canvas.transform);
         Destroy(flyer, 1f);
 

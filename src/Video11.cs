@@ -213,7 +213,7 @@ public class Video11 : MonoBehaviour
         Game.countViews[10] += Game.clickatonce * Avatars.bonusFromAvatar;
         Game.totalSub[10] += Game.clickatonce * Avatars.bonusFromAvatar;
 
-        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity) as GameObject;
+        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity);
         flyer.transform.SetParent(canvas.transform);
         Destroy(flyer, 1f);
 

@@ -169,7 +169,7 @@ public class Video12:MonoBehaviour {
 		Game.totalViews [11] = Game.totalViews [11]+ (Game.clickatonce * Avatars.bonusFromAvatar);
 		Game.countViews [11] = Game.countViews [11] +(Game.clickatonce * Avatars.bonusFromAvatar);
 		Game.totalSub [11] = Game.totalSub [11] + (Game.clickatonce * Avatars.bonusFromAvatar);
-		GameObject flyer = Instantiate (prefabs [0], prefabs [0].transform.position, Quaternion.identity) as GameObject;
+		GameObject flyer = Instantiate (prefabs [0], prefabs [0].transform.position, Quaternion.identity);
 		flyer.transform.SetParent (canvas.transform);
 		// The floating "+views" popup removes itself after one second.
 		Destroy (flyer, 1f);

@@ -167,7 +167,7 @@ public class Video13:MonoBehaviour {
 		Game.totalViews [12] = Game.totalViews [12]+ (Game.clickatonce * Avatars.bonusFromAvatar);
 		Game.countViews [12] = Game.countViews [12] +(Game.clickatonce * Avatars.bonusFromAvatar);
 		Game.totalSub [12] = Game.totalSub [12] + (Game.clickatonce * Avatars.bonusFromAvatar);
-		GameObject flyer = Instantiate (prefabs [0], prefabs [0].transform.position, Quaternion.identity) as GameObject;
+		GameObject flyer = Instantiate (prefabs [0], prefabs [0].transform.position, Quaternion.identity);
 		flyer.transform.SetParent (canvas.transform);
 		// The floating "+views" popup removes itself after one second.
 		Destroy (flyer, 1f);

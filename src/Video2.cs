@@ -167,7 +167,7 @@ public class Video2:MonoBehaviour {
 		Game.totalViews [1] = Game.totalViews [1]+ (Game.clickatonce * Avatars.bonusFromAvatar);
 		Game.countViews [1] = Game.countViews [1] +(Game.clickatonce * Avatars.bonusFromAvatar);
 		Game.totalSub [1] = Game.totalSub [1] + (Game.clickatonce * Avatars.bonusFromAvatar);
-		GameObject flyer = Instantiate (prefabs [0], prefabs [0].transform.position, Quaternion.identity) as GameObject;
+		GameObject flyer = Instantiate (prefabs [0], prefabs [0].transform.position, Quaternion.identity);
 		flyer.transform.SetParent (canvas.transform);
 		// The floating "+views" popup removes itself after one second.
 		Destroy (flyer, 1f);

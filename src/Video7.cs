@@ -231,7 +231,7 @@ public class Video7 : MonoBehaviour
         Game.totalSub[6] += Game.clickatonce10x*Avatars.bonusFromAvatar;
         // The flyer spawns at the prefab's world position and keeps that position when moved under
         // the canvas. It is destroyed after one second.
-        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity, null) as GameObject;
+        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity, null);
         flyer.transform.SetParent(canvas.transform);
         Destroy(flyer, 1f);
      

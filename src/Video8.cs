@@ -232,7 +232,7 @@ public class Video8 : MonoBehaviour
 
         // The flyer spawns at the prefab's world position and keeps that position when moved under
         // the canvas. It is destroyed after one second.
-        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity, null) as GameObject;
+        GameObject flyer = Instantiate(prefabs[0], prefabs[0].transform.position, Quaternion.identity, null);
         flyer.transform.SetParent(canvas.transform);
         Destroy(flyer, 1f);
       
