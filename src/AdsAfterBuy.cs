@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.UI;
@@ -9,8 +8,6 @@ using UnityEngine.UI;
 /// </summary>
 public class AdsAfterBuy : MonoBehaviour
 {
-    private static Action<ShowResult> no;
-
     private void Update()
     {
     }
