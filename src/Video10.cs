@@ -63,7 +63,7 @@ public class Video10 : MonoBehaviour
     }
 
 
-#region функции при нажатии кнопки в 1 видео
+#region функции при нажатии кнопки в 10 видео
 
     public void ClickViews() //таг при нажатии кнопки для просмотров
     {

@@ -60,7 +60,7 @@ public class Video11 : MonoBehaviour
     }
 
 
-#region функции при нажатии кнопки в 1 видео
+#region функции при нажатии кнопки в 11 видео
 
     public void ClickViews() //таг при нажатии кнопки для просмотров
     {
