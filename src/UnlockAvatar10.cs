@@ -59,22 +59,9 @@ public class UnlockAvatar10 : MonoBehaviour
 
 	public void AvaTen()
 	{
-		// On the last ad the avatar unlocks in HandleShowResult, once the ad is reported as
-		// finished.
-		if (ad10 == 1)
-		{
-			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
-
-			if (Advertisement.IsReady())
-			{
-				var options = new ShowOptions { resultCallback = HandleShowResult };
-				Advertisement.Show("rewardedVideo", options);
-			}
-		}
-
-		// Counts from 2 up to the starting value only show the ad. The counter drops only in
-		// HandleShowResult.
-		if (ad10 <= 5 && ad10 >= 2)
+		// Each press from the starting value down to 1 only shows the ad. The counter drops, and the
+		// avatar unlocks at 0, in HandleShowResult.
+		if (ad10 <= 5 && ad10 >= 1)
 		{
 			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
 

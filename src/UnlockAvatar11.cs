@@ -45,20 +45,7 @@ public class UnlockAvatar11 : MonoBehaviour {
 
 	public void AvaEleven()
 	{
-		// The unlock and avatar counter happen in HandleShowResult, once the last ad is reported
-		// finished.
-		if (ad11 == 1)
-		{
-			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
-
-			if (Advertisement.IsReady())
-			{
-				var options = new ShowOptions { resultCallback = HandleShowResult };
-				Advertisement.Show("rewardedVideo", options);
-			}
-		}
-
-		if (ad11 <= 5 && ad11 >= 2)
+		if (ad11 <= 5 && ad11 >= 1)
 		{
 			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
 

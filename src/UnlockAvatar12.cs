@@ -47,19 +47,7 @@ public class UnlockAvatar12 : MonoBehaviour
 
 	public void AvaTwelve()
 	{
-		// On the final ad the avatar unlocks when the ad is reported finished.
-		if (ad12 == 1)
-		{
-			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
-
-			if (Advertisement.IsReady())
-			{
-				var options = new ShowOptions { resultCallback = HandleShowResult };
-				Advertisement.Show("rewardedVideo", options);
-			}
-		}
-
-		if (ad12 <= 5 && ad12 >= 2)
+		if (ad12 <= 5 && ad12 >= 1)
 		{
 			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
 

@@ -52,19 +52,7 @@ public class UnlockAvatar13 : MonoBehaviour
 
 	public void AvaThirteen()
 	{
-		// On the final ad the avatar unlocks when the ad is reported finished.
-		if (ad13 == 1)
-		{
-			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
-
-			if (Advertisement.IsReady())
-			{
-				var options = new ShowOptions { resultCallback = HandleShowResult };
-				Advertisement.Show("rewardedVideo", options);
-			}
-		}
-
-		if (ad13 <= 10 && ad13 >= 2)
+		if (ad13 <= 10 && ad13 >= 1)
 		{
 			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
 

@@ -47,19 +47,8 @@ public class UnlockAvatar14 : MonoBehaviour
 
 	public void AvaFourteen()
 	{
-		if (ad14 == 1)
-		{
-			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
-
-			if (Advertisement.IsReady())
-			{
-				var options = new ShowOptions { resultCallback = HandleShowResult };
-				Advertisement.Show("rewardedVideo", options);
-			}
-		}
-
 		// The upper bound of 10 matches the starting value of ad14.
-		if (ad14 <= 10 && ad14 >= 2)
+		if (ad14 <= 10 && ad14 >= 1)
 		{
 			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
 

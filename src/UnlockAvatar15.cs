@@ -47,19 +47,8 @@ public class UnlockAvatar15 : MonoBehaviour
 
 	public void AvaFifteen()
 	{
-		if (ad15 == 1)
-		{
-			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
-
-			if (Advertisement.IsReady())
-			{
-				var options = new ShowOptions { resultCallback = HandleShowResult };
-				Advertisement.Show("rewardedVideo", options);
-			}
-		}
-
 		// The upper bound of 10 matches the starting value of ad15.
-		if (ad15 <= 10 && ad15 >= 2)
+		if (ad15 <= 10 && ad15 >= 1)
 		{
 			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
 

@@ -47,19 +47,8 @@ public class UnlockAvatar16 : MonoBehaviour
 
 	public void AvaSixteen()
 	{
-		if (ad16 == 1)
-		{
-			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
-
-			if (Advertisement.IsReady())
-			{
-				var options = new ShowOptions { resultCallback = HandleShowResult };
-				Advertisement.Show("rewardedVideo", options);
-			}
-		}
-
 		// The upper bound of 10 matches the starting value of ad16.
-		if (ad16 <= 10 && ad16 >= 2)
+		if (ad16 <= 10 && ad16 >= 1)
 		{
 			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
 

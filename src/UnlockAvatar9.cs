@@ -47,19 +47,8 @@ public class UnlockAvatar9 : MonoBehaviour
 
 	public void AvaNine()
 	{
-		if (ad9 == 1)
-		{
-			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
-
-			if (Advertisement.IsReady())
-			{
-				var options = new ShowOptions { resultCallback = HandleShowResult };
-				Advertisement.Show("rewardedVideo", options);
-			}
-		}
-
 		// The upper bound of 5 matches the starting value of ad9.
-		if (ad9 <= 5 && ad9 >= 2)
+		if (ad9 <= 5 && ad9 >= 1)
 		{
 			if (Game.SoundsString == "on") { GameObject.Find("ClickAudio").GetComponent<AudioSource>().Play(); }
 
